@@ -1,0 +1,5 @@
+[System.Serializable]
+public class IdentifierClass {
+	public int ID;
+	public int Type;
+}

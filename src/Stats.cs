@@ -1,0 +1,4 @@
+public class Stats {
+	public string Name;
+	public float Value;
+}
