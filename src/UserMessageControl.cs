@@ -23,7 +23,8 @@ public class UserMessageControl : MonoBehaviour
 
 	void DeepPause()
 	{
-		isLastPaused = GameController.Paused;
+		if (!focus) isLastPaused = GameController.Paused;
+		focus = true;
 		GameController.Pause(true);
 
 
@@ -37,8 +38,7 @@ public class UserMessageControl : MonoBehaviour
 	{
 		if (!focusStatus)
 		{
-			// Guards repeated focus losses, since a second DeepPause would record the
-			// already-paused state in isLastPaused and resuming would stay paused.
+			// Guards repeated focus losses.
 			if (!focus)
 			{
 				focus = true;

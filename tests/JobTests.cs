@@ -62,8 +62,9 @@ public class JobTests : IDisposable {
 	}
 
 	[Fact]
-	public void AdAndFocusLossPauseOnceAndReleaseResumesTheRunningGame() {
+	public void MessageAdAndFocusLossPauseOnceAndReleaseResumesTheRunningGame() {
 		GameController.Pause(false);
+		control.SetMessage("Saved");
 		Advertising.AdCernel.Show(AdType.Interstitial);
 		Assert.Equal("Paused", panel.MessageText.text);
 		Assert.True(GameController.Paused);
