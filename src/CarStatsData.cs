@@ -15,11 +15,11 @@ public class CarStatsData : TemplateData<CarStatsInfo> {
 	/// Each value is the item's stat over the best stat, e.g. 250 health against 500 gives 0.5; a
 	/// best of zero or less yields 0.
 	/// </summary>
-	public override Stats[] ViewStats(CarStatsInfo typeWI) {
+	public override Stats[] ViewStats(CarStatsInfo info) {
 		return new Stats[]{
-			new Stats(){Name=StatsName[0],Value = MaxStats.MaxHealth > 0 ? typeWI.MaxHealth / MaxStats.MaxHealth : 0 },
-			new Stats(){Name=StatsName[1],Value = MaxStats.MaxSpeed > 0 ? typeWI.MaxSpeed / MaxStats.MaxSpeed : 0 },
-			new Stats(){Name=StatsName[2],Value = MaxStats.MaxControl > 0 ? typeWI.MaxControl / MaxStats.MaxControl : 0 }
+			new Stats(){Name=StatsName[0],Value = MaxStats.MaxHealth > 0 ? info.MaxHealth / MaxStats.MaxHealth : 0 },
+			new Stats(){Name=StatsName[1],Value = MaxStats.MaxSpeed > 0 ? info.MaxSpeed / MaxStats.MaxSpeed : 0 },
+			new Stats(){Name=StatsName[2],Value = MaxStats.MaxControl > 0 ? info.MaxControl / MaxStats.MaxControl : 0 }
 		};
 	}
 }
