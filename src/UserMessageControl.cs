@@ -8,7 +8,7 @@ public class UserMessageControl : MonoBehaviour
 	public string[] RusEng_AppPause;
 
 	bool isLastPaused;
-	bool focus;
+	bool deepPaused;
 
 	public void ManualFocus(bool status)
 	{
@@ -23,8 +23,8 @@ public class UserMessageControl : MonoBehaviour
 
 	void DeepPause()
 	{
-		if (!focus) isLastPaused = GameController.Paused;
-		focus = true;
+		if (!deepPaused) isLastPaused = GameController.Paused;
+		deepPaused = true;
 		GameController.Pause(true);
 
 
@@ -39,9 +39,9 @@ public class UserMessageControl : MonoBehaviour
 		if (!focusStatus)
 		{
 			// Guards repeated focus losses.
-			if (!focus)
+			if (!deepPaused)
 			{
-				focus = true;
+				deepPaused = true;
 				DeepPause();
 			}
 
@@ -92,6 +92,6 @@ public class UserMessageControl : MonoBehaviour
 		UIControllerDialog.I.DeepPaused = false;
 
 		// Lets the next focus loss pause again.
-		focus = false;
+		deepPaused = false;
 	}
 }
