@@ -50,8 +50,8 @@ public class UserMessageControl : MonoBehaviour
 			UIMessagePanel.SetParameters(GLOBAL_STATIC_INFO.RUL ? RusEng_AppPause[0] : RusEng_AppPause[1], TypeMessageForUser.Message);
 		}
 
-		if (focusStatus && UnityEngine.Screen.orientation != ScreenOrientation.LandscapeLeft)
-			UnityEngine.Screen.orientation = ScreenOrientation.LandscapeLeft;
+		if (focusStatus && Screen.orientation != ScreenOrientation.LandscapeLeft)
+			Screen.orientation = ScreenOrientation.LandscapeLeft;
 	}
 
 	void Awake()
