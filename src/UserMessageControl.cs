@@ -41,7 +41,6 @@ public class UserMessageControl : MonoBehaviour
 			// Guards repeated focus losses.
 			if (!deepPaused)
 			{
-				deepPaused = true;
 				DeepPause();
 			}
 

@@ -73,6 +73,10 @@ public class JobTests : IDisposable {
 		panel.Button.Press(false);
 		Assert.False(GameController.Paused);
 		AssertDeepPaused(false);
+		GameController.Pause(true);
+		control.gameObject.SendMessage("OnApplicationFocus", false);
+		panel.Button.Press(false);
+		Assert.True(GameController.Paused);
 		Screen.orientation = ScreenOrientation.Portrait;
 		control.gameObject.SendMessage("OnApplicationFocus", true);
 		Assert.Equal(ScreenOrientation.LandscapeLeft, Screen.orientation);
